@@ -369,13 +369,15 @@ namespace Web_API_GET_REST_Test
             try
             {
                 var httpWebRequest = (HttpWebRequest)WebRequest.Create(uri);
-                var httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-                var streamReader = new StreamReader(httpWebResponse.GetResponseStream());
-                string responseContent = streamReader.ReadToEnd();
+                using (var httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
+                using (var streamReader = new StreamReader(httpWebResponse.GetResponseStream()))
+                {
+                    string responseContent = streamReader.ReadToEnd();
 
-                // A response that is not a JSON array, such as a Count result, throws here and
-                // falls to the catch below.
-                return JsonConvert.DeserializeObject<JArray>(responseContent);
+                    // A response that is not a JSON array, such as a Count result, throws here and
+                    // falls to the catch below.
+                    return JsonConvert.DeserializeObject<JArray>(responseContent);
+                }
             }
             catch 
             {
