@@ -38,8 +38,7 @@ namespace Web_API_GET_REST_Test
         private void buttonDiscoverAttributeArgs_Click(object sender, EventArgs e)
         {
             // Hides and clears all four arg boxes first, so labels and values from a previously
-            // chosen route don't carry over. ParseURISelected then needs an item picked from the
-            // list, because with nothing selected SelectedItem is null.
+            // chosen route don't carry over.
             VisiblizeCandidateArgs(false);
             ParseURISelected();
         }
@@ -79,19 +78,25 @@ namespace Web_API_GET_REST_Test
         {
             // the URI selected from the combobox would look something like this: [Route("api/Redemptions/{ID:int}")]
             // uniquePart does not need regex, just chop off the deterministic prefix ([Route("api/) and use IndexOf() and Substring()
-            string uriChosen = comboBoxRoutingAttributes.SelectedItem.ToString();
+            // with nothing selected SelectedItem is null, which gives an empty string here
+            string uriChosen = Convert.ToString(comboBoxRoutingAttributes.SelectedItem);
 
             // we want the string following "api/, e.g. Redemptions/{ID:int}"
             int deterministicPrefixLength = ("[Route(\"api\"").Length;
             // The measured string is 12 characters, the same length as [Route("api/. So
             // [Route("api/Redemptions/{ID:int}")] gives Redemptions/{ID:int}")] here.
-            string uniquePart = uriChosen.Substring(deterministicPrefixLength);
+            // An entry shorter than the prefix, such as a blank line, gives an empty string.
+            string uniquePart = uriChosen.Substring(Math.Min(deterministicPrefixLength, uriChosen.Length));
 
             // the controller is the string in uniquePart from position zero up to the next '/' position
             int nextSlashPos = uniquePart.IndexOf("/");
-            // Every entry needs a '/' after the controller, or IndexOf returns -1 and Substring
-            // throws. This must be set before GetDifferentiator runs, since that method searches
-            // for it.
+            // Without a '/' after the controller there is no controller to find.
+            if (nextSlashPos == -1)
+            {
+                MessageBox.Show("No controller found for the URI above");
+                return;
+            }
+            // This must be set before GetDifferentiator runs, since that method searches for it.
             controllerName = uniquePart.Substring(0, nextSlashPos);
 
             // gets the differentiator for this URI (if any)
@@ -233,6 +238,10 @@ namespace Web_API_GET_REST_Test
                 catch (IOException ioe)
                 {
                     MessageBox.Show(string.Format("Popul8RoutingAttributesComboBox() caught an IO Exception ({0})", ioe.Message));
+                }
+                catch (UnauthorizedAccessException uae)
+                {
+                    MessageBox.Show(string.Format("Popul8RoutingAttributesComboBox() caught an Unauthorized Access Exception ({0})", uae.Message));
                 }
             }
 

@@ -67,6 +67,11 @@ namespace Web_API_GET_REST_Test.Tests
 
                 Assert.Equal("No args found for the URI above", Discover(form, DepartmentsCount));
                 Assert.False(form.Controls["labelArg1"].Visible);
+
+                // nothing picked, a blank line and a route without a '/' after its controller
+                string[] noController = { null, string.Empty, "[Route(\"api/Departments\")]" };
+                ((ComboBox)form.Controls["comboBoxRoutingAttributes"]).Items.AddRange(noController.Skip(1).ToArray());
+                Assert.All(noController, route => Assert.Equal("No controller found for the URI above", Discover(form, route)));
             }
         }
 
