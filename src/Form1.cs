@@ -82,8 +82,7 @@ namespace Web_API_GET_REST_Test
             string uriChosen = Convert.ToString(comboBoxRoutingAttributes.SelectedItem);
 
             // we want the string following "api/, e.g. Redemptions/{ID:int}"
-            int deterministicPrefixLength = ("[Route(\"api\"").Length;
-            // The measured string is 12 characters, the same length as [Route("api/. So
+            int deterministicPrefixLength = "[Route(\"api/".Length;
             // [Route("api/Redemptions/{ID:int}")] gives Redemptions/{ID:int}")] here.
             // An entry shorter than the prefix, such as a blank line, gives an empty string.
             string uniquePart = uriChosen.Substring(Math.Min(deterministicPrefixLength, uriChosen.Length));
