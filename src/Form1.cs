@@ -285,7 +285,7 @@ namespace Web_API_GET_REST_Test
                 finalURI = string.Format("{0}/{1}", finalURI, arg3);
             }
 
-            bool doArg4 = textBoxArg1.Visible && !string.IsNullOrWhiteSpace(arg4);
+            bool doArg4 = textBoxArg4.Visible && !string.IsNullOrWhiteSpace(arg4);
             if (doArg4)
             {
                 finalURI = string.Format("{0}/{1}", finalURI, arg4);
